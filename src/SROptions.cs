@@ -10,7 +10,6 @@ using Assets.com.DalteNo.snakeIO.groundSkins;
 using Assets.com.DalteNo.snakeIO.managers;
 using Assets.com.DalteNo.snakeIO.skins;
 using Assets.com.DalteNo.snakeIO.trailer;
-using Assets.ScriptsFromOtherProjects.LevelProgressBar_OnboardingTutorial.ClassWithConstants;
 using DG.Tweening;
 using UnityEngine;
 
@@ -1259,7 +1258,8 @@ public class SROptions
     [Category("Reset")]
     public void DestroyEnemies()
     {
-        for (int i = 0; i < ManagersRefs.instance.snakesList.Count; i++)
+        // Backwards, because each destroyed opponent leaves snakesList.
+        for (int i = ManagersRefs.instance.snakesList.Count - 1; i >= 0; i--)
         {
             var enemy = ManagersRefs.instance.snakesList[i];
             // The local player is skipped so this button removes only opponents.

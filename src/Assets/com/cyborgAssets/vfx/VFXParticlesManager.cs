@@ -1,6 +1,5 @@
 using Assets.com.cyborgAssets.particles.Utils;
 using UnityEngine;
-using UnityEngine.Serialization;
 
 namespace Assets.com.cyborgAssets.vfx
 {
