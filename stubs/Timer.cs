@@ -7,9 +7,10 @@ using UnityEngine;
 
 public class Timer
 {
-    public float duration { get; private set; }
-    public bool isLooped, isCompleted, isPaused, isCancelled;
-    public readonly bool usesRealTime;
+    public bool isPaused { get; private set; }
+    readonly float duration;
+    readonly bool isLooped, usesRealTime;
+    bool isCompleted, isCancelled;
     readonly Action onComplete;
     readonly Action<float> onUpdate;
     readonly MonoBehaviour autoDestroyOwner;

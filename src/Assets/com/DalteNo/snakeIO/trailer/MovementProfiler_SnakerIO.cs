@@ -15,68 +15,52 @@ namespace Assets.com.DalteNo.snakeIO.trailer
 
 
         //---------------------
+        #region MAIN METHODS
+
+        void SetRootBodyPartsActive(bool _active)
+        {
+            ManagersRefs.instance.snakesList.ForEach(_snake => _snake.snakeSizeModule.bodyParts.ForEach(_part => _part.gameObject.SetActive(_active)));
+        }
+
+        #endregion
+
+
+        //---------------------
         #region GET METHODS
 
         public void EnableRootBodyParts()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                foreach (Transform _part in _snake.snakeSizeModule.bodyParts)
-                {
-                    _part.gameObject.SetActive(true);
-                }
-            }
+            SetRootBodyPartsActive(true);
         }
 
         public void DisableRootBodyParts()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                foreach (Transform _part in _snake.snakeSizeModule.bodyParts)
-                {
-                    _part.gameObject.SetActive(false);
-                }
-            }
+            SetRootBodyPartsActive(false);
         }
 
         public void MoveByTransform()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                _snake.snakeModule.movementMethod = MovementMethod.Transform;
-            }
+            ManagersRefs.instance.snakesList.ForEach(_snake => _snake.snakeModule.movementMethod = MovementMethod.Transform);
         }
 
         public void MoveByRigidbodyPosition()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                _snake.snakeModule.movementMethod = MovementMethod.RigidbodyPosition;
-            }
+            ManagersRefs.instance.snakesList.ForEach(_snake => _snake.snakeModule.movementMethod = MovementMethod.RigidbodyPosition);
         }
 
         public void MoveByRigidbodyMovePosition()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                _snake.snakeModule.movementMethod = MovementMethod.RigidbodyMovePosition;
-            }
+            ManagersRefs.instance.snakesList.ForEach(_snake => _snake.snakeModule.movementMethod = MovementMethod.RigidbodyMovePosition);
         }
 
         public void UseUpdate()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                _snake.snakeModule.updateLoop = UpdateLoop.Update;
-            }
+            ManagersRefs.instance.snakesList.ForEach(_snake => _snake.snakeModule.updateLoop = UpdateLoop.Update);
         }
 
         public void UseFixedUpdate()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                _snake.snakeModule.updateLoop = UpdateLoop.FixedUpdate;
-            }
+            ManagersRefs.instance.snakesList.ForEach(_snake => _snake.snakeModule.updateLoop = UpdateLoop.FixedUpdate);
         }
 
         public void ProfileSnakesMovement()

@@ -19,6 +19,17 @@ namespace Assets.com.DalteNo.snakeIO.trailer
 
 
         //---------------------
+        #region MAIN METHODS
+
+        void AddLength(SnakePlayer _snake, int _bodyParts)
+        {
+            _snake.snakeSizeModule.SetLength(_snake.snakeSizeModule.bodyParts.Count + _bodyParts);
+        }
+
+        #endregion
+
+
+        //---------------------
         #region GET METHODS
 
         public void PauseGameToggle(bool isPaused, bool enableTimeScale)
@@ -65,14 +76,12 @@ namespace Assets.com.DalteNo.snakeIO.trailer
 
         public void LengthPlayerAdd3()
         {
-            SnakeSizeModule _sizeModule = ManagersRefs.instance.localPlayer.snakeSizeModule;
-            _sizeModule.SetLength(_sizeModule.bodyParts.Count + 3);
+            AddLength(ManagersRefs.instance.localPlayer, 3);
         }
 
         public void LengthPlayerAddM3()
         {
-            SnakeSizeModule _sizeModule = ManagersRefs.instance.localPlayer.snakeSizeModule;
-            _sizeModule.SetLength(_sizeModule.bodyParts.Count - 3);
+            AddLength(ManagersRefs.instance.localPlayer, -3);
         }
 
         public void LengthEnemiesAdd3()
@@ -81,7 +90,7 @@ namespace Assets.com.DalteNo.snakeIO.trailer
             {
                 if (_snake.IsLocalPlayer()) continue;
 
-                _snake.snakeSizeModule.SetLength(_snake.snakeSizeModule.bodyParts.Count + 3);
+                AddLength(_snake, 3);
             }
         }
 
@@ -91,7 +100,7 @@ namespace Assets.com.DalteNo.snakeIO.trailer
             {
                 if (_snake.IsLocalPlayer()) continue;
 
-                _snake.snakeSizeModule.SetLength(_snake.snakeSizeModule.bodyParts.Count - 3);
+                AddLength(_snake, -3);
             }
         }
 

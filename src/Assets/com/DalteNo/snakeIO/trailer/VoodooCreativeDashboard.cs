@@ -19,36 +19,49 @@ namespace Assets.com.DalteNo.snakeIO.trailer
 
 
         //---------------------
+        #region MAIN METHODS
+
+        void StepGroundSkin(int _step)
+        {
+            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
+            _groundSkinsModule.ActivateSkin(MathCyborg.Mod(_groundSkinsModule.lastSelectedSkin + _step, _groundSkinsModule.groundSkins.Count));
+        }
+
+        void ActivateGround(SpriteRenderer _ground)
+        {
+            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
+            _groundSkinsModule.ActivateSkin(_groundSkinsModule.groundSkins.IndexOf(_ground.gameObject));
+        }
+
+        #endregion
+
+
+        //---------------------
         #region GET METHODS
 
         public void GroundSkinNext()
         {
-            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
-            _groundSkinsModule.ActivateSkin(MathCyborg.Mod(_groundSkinsModule.lastSelectedSkin + 1, _groundSkinsModule.groundSkins.Count));
+            StepGroundSkin(1);
         }
 
         public void GroundSkinPrevious()
         {
-            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
-            _groundSkinsModule.ActivateSkin(MathCyborg.Mod(_groundSkinsModule.lastSelectedSkin - 1, _groundSkinsModule.groundSkins.Count));
+            StepGroundSkin(-1);
         }
 
         public void GroundWhiteActivate()
         {
-            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
-            _groundSkinsModule.ActivateSkin(_groundSkinsModule.groundSkins.IndexOf(groundWhite.gameObject));
+            ActivateGround(groundWhite);
         }
 
         public void GroundPolyWhiteActivate()
         {
-            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
-            _groundSkinsModule.ActivateSkin(_groundSkinsModule.groundSkins.IndexOf(groundPolyWhite.gameObject));
+            ActivateGround(groundPolyWhite);
         }
 
         public void GroundWhiteStripesActivate()
         {
-            GroundSkinsModule _groundSkinsModule = ManagersRefs.instance.groundSkinsModule;
-            _groundSkinsModule.ActivateSkin(_groundSkinsModule.groundSkins.IndexOf(groundWhiteStripes.gameObject));
+            ActivateGround(groundWhiteStripes);
         }
 
         public string GroundWhiteColorAllGet()
