@@ -26,6 +26,16 @@ namespace Assets.com.DalteNo.snakeIO.trailer
             _snake.snakeSizeModule.SetLength(_snake.snakeSizeModule.bodyParts.Count + _bodyParts);
         }
 
+        void AddLengthToEnemies(int _bodyParts)
+        {
+            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
+            {
+                if (_snake.IsLocalPlayer()) continue;
+
+                AddLength(_snake, _bodyParts);
+            }
+        }
+
         #endregion
 
 
@@ -86,22 +96,12 @@ namespace Assets.com.DalteNo.snakeIO.trailer
 
         public void LengthEnemiesAdd3()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                if (_snake.IsLocalPlayer()) continue;
-
-                AddLength(_snake, 3);
-            }
+            AddLengthToEnemies(3);
         }
 
         public void LengthEnemiesAddM3()
         {
-            foreach (SnakePlayer _snake in ManagersRefs.instance.snakesList)
-            {
-                if (_snake.IsLocalPlayer()) continue;
-
-                AddLength(_snake, -3);
-            }
+            AddLengthToEnemies(-3);
         }
 
         public void EnergyRecycleAll()
