@@ -29,8 +29,7 @@ public class SROptions
 
     /// <summary>
     /// Every TrailerRefs-based option checks this first. When the trailer object is absent from the
-    /// scene, the option does nothing instead of dereferencing a null instance. Members that skip
-    /// this check will throw in that case.
+    /// scene, the option does nothing instead of dereferencing a null instance.
     /// </summary>
     bool IsDevObjectNull()
     {
@@ -176,8 +175,8 @@ public class SROptions
     [Sort(1)]
     public void Ground_White_Activate()
     {
-        // Unlike the ground step buttons, the three custom-color activators do not check
-        // IsDevObjectNull.
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.voodooCreativeDashboard.GroundWhiteActivate();
     }
 
@@ -185,6 +184,8 @@ public class SROptions
     [Category("Ground - Step 3 - Custom color ( Green screen )")]
     public void Ground_PolyWhite_Activate()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance
             .voodooCreativeDashboard.GroundPolyWhiteActivate();
     }
@@ -193,6 +194,8 @@ public class SROptions
     [Category("Ground - Step 3 - Custom color ( Green screen )")]
     public void Ground_StripesWhite_Activate()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance
             .voodooCreativeDashboard.GroundWhiteStripesActivate();
     }
@@ -781,6 +784,8 @@ public class SROptions
     [Category("GUI - character tracker")]
     public void CharacterThumbTrackerEnable()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance
             .voodooCreativeDashboard.CharacterThumbTrackerEnabled(true);
     }
@@ -788,6 +793,8 @@ public class SROptions
     [Category("GUI - character tracker")]
     public void CharacterThumbTrackerDisable()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance
             .voodooCreativeDashboard.CharacterThumbTrackerEnabled(false);
     }
@@ -833,6 +840,8 @@ public class SROptions
     [Category("GUI - points gui")]
     public void EnergyPoitnsGUIEnable()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.voodooCreativeDashboard
             .EnergyScoreUpEnabled(true);
     }
@@ -840,6 +849,8 @@ public class SROptions
     [Category("GUI - points gui")]
     public void EnergyPoitnsGUIDisable()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.voodooCreativeDashboard
             .EnergyScoreUpEnabled(false);
     }
@@ -847,6 +858,8 @@ public class SROptions
     [Category("GUI - points gui")]
     public void KillPoitnsGUIEnable()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.voodooCreativeDashboard
             .KillScoreUpEnabled(true);
     }
@@ -854,6 +867,8 @@ public class SROptions
     [Category("GUI - points gui")]
     public void KillPoitnsGUIDisable()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.voodooCreativeDashboard
             .KillScoreUpEnabled(false);
     }
@@ -908,6 +923,8 @@ public class SROptions
     [Category("Profile - Movement")]
     public void EnableRootBodyParts()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.EnableRootBodyParts();
     }
 
@@ -915,6 +932,8 @@ public class SROptions
     [Sort(1)]
     public void DisableRootBodyParts()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.DisableRootBodyParts();
     }
 
@@ -922,6 +941,8 @@ public class SROptions
     [Sort(2)]
     public void MoveByTransform()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.MoveByTransform();
     }
 
@@ -929,6 +950,8 @@ public class SROptions
     [Sort(3)]
     public void MoveByRigidbodyPosition()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.MoveByRigidbodyPosition();
     }
 
@@ -936,6 +959,8 @@ public class SROptions
     [Sort(4)]
     public void MoveByRigidbodyMovePosition()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.MoveByRigidbodyMovePosition();
     }
 
@@ -943,6 +968,8 @@ public class SROptions
     [Category("Profile - Movement")]
     public void UseUpdate()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.UseUpdate();
     }
 
@@ -950,6 +977,8 @@ public class SROptions
     [Category("Profile - Movement")]
     public void UseFixedUpdate()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.UseFixedUpdate();
     }
 
@@ -957,20 +986,20 @@ public class SROptions
     [Sort(7)]
     public void ProfileSnakesMovement()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.movementProfiler_SnakerIO.ProfileSnakesMovement();
     }
 
-    /// <summary>
-    /// This getter and setter, like the other profile members, use TrailerRefs.instance without the
-    /// null check.
-    /// </summary>
     [Category("Profile - Movement")]
     [Sort(8)]
     public int maxLengthProfile
     {
-        get => TrailerRefs.instance.movementProfiler_SnakerIO.maxLength;
+        get => IsDevObjectNull() ? 0 : TrailerRefs.instance.movementProfiler_SnakerIO.maxLength;
         set
         {
+            if (IsDevObjectNull()) return;
+
             TrailerRefs.instance.movementProfiler_SnakerIO.maxLength = value;
             OnPropertyChanged("maxLengthProfile");
         }
@@ -980,9 +1009,11 @@ public class SROptions
     [Sort(8)]
     public int energyCountProfile
     {
-        get => TrailerRefs.instance.movementProfiler_SnakerIO.targetEnergyCount;
+        get => IsDevObjectNull() ? 0 : TrailerRefs.instance.movementProfiler_SnakerIO.targetEnergyCount;
         set
         {
+            if (IsDevObjectNull()) return;
+
             TrailerRefs.instance.movementProfiler_SnakerIO.targetEnergyCount = value;
             OnPropertyChanged("energyCountProfile");
         }
@@ -992,6 +1023,8 @@ public class SROptions
     [Category("Profile - Movement")]
     public void ManualSyncTransforms()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.aBTest_SyncTransforms
             .EnableManualSyncTransforms();
 
@@ -1004,6 +1037,8 @@ public class SROptions
     [Category("Profile - Movement")]
     public void DisableManualSync()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.aBTest_SyncTransforms
             .DisableManualSync();
     }
@@ -1071,6 +1106,8 @@ public class SROptions
     [Category("Length")]
     public void LengthPlayerAdd3()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.trailerManager.
             LengthPlayerAdd3();
     }
@@ -1078,6 +1115,8 @@ public class SROptions
     [Category("Length")]
     public void LengthPlayerRemove3()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.trailerManager
             .LengthPlayerAddM3();
     }
@@ -1085,6 +1124,8 @@ public class SROptions
     [Category("Length")]
     public void LengthEnemiesAdd3()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.trailerManager
             .LengthEnemiesAdd3();
     }
@@ -1092,6 +1133,8 @@ public class SROptions
     [Category("Length")]
     public void LengthEnemiesRemove3()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.trailerManager.
             LengthEnemiesAddM3();
     }
@@ -1275,6 +1318,8 @@ public class SROptions
     [Category("Reset")]
     public void ClearAllEnergy_AndSetEnergyCount0()
     {
+        if (IsDevObjectNull()) return;
+
         TrailerRefs.instance.trailerManager.EnergyRecycleAll();
     }
 

@@ -55,6 +55,7 @@ namespace Tests
         public void StringFormatterShowsKmbtMinutesAndPercentages()
         {
             Assert.Equal("1,234", StringFormatterCyborg.GetKMBTString(1234));
+            Assert.Equal("0", StringFormatterCyborg.GetKMBTString(0));
             Assert.Equal("12.345K", StringFormatterCyborg.GetKMBTString(12345));
             Assert.Equal("5.12M", StringFormatterCyborg.GetKMBTString(5120000));
             Assert.Equal("2.5B", StringFormatterCyborg.GetKMBTString(2.5e9));

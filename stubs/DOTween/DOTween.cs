@@ -170,6 +170,9 @@ namespace DG.Tweening
         public static Tweener DOShakeScale(this Transform target, float duration, Vector3 strength, int vibrato = 10, float randomness = 90, bool fadeOut = true) =>
             Shake(target, target.localScale, duration, strength, vibrato, fadeOut, x => target.localScale = x);
 
+        public static Tweener DOShakePosition(this Transform target, float duration, Vector3 strength, int vibrato = 10, float randomness = 90, bool fadeOut = true) =>
+            Shake(target, target.position, duration, strength, vibrato, fadeOut, x => target.position = x);
+
         public static Tweener DOShakePosition(this Camera target, float duration, Vector3 strength, int vibrato = 10, float randomness = 90, bool fadeOut = true) =>
             Shake(target, target.transform.position, duration, strength, vibrato, fadeOut, x => target.transform.position = x);
 

@@ -235,7 +235,7 @@ namespace Assets.com.DalteNo.boxHit.vfx
 		public void ShakePositionPlayer(Transform _playerArt)
 		{
 			_playerArt.DORewind(true);
-			_playerArt.DOShakeScale(0.1f, new Vector3(0.2f, 0.2f),0,0.1f);
+			_playerArt.DOShakePosition(0.1f, new Vector3(0.2f, 0.2f),0,0.1f);
 		}
 
 

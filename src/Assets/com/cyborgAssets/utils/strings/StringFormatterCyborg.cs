@@ -29,12 +29,11 @@ namespace Assets.com.cyborgAssets.utils.strings
 
 
 
-            // Every negative number also takes this branch. With "#,#", zero formats as an empty
-            // string.
+            // Every negative number also takes this branch. The required digit shows zero as "0".
             if (n < 10000.0)
             {
                 // Less than 10K, use Comma format
-                prefixedNumber = number.ToString("#,#", CultureInfo.InvariantCulture);
+                prefixedNumber = number.ToString("#,0", CultureInfo.InvariantCulture);
                 return prefixedNumber;
 
             }
