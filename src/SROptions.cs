@@ -272,7 +272,7 @@ public class SROptions
         {
             // This value is the delay passed to StartTimelineWithDelay for both recorded
             // movements. The default is 7, whatever the method names say about seconds.
-            _movementDelay = (int)value;
+            _movementDelay = value;
             OnPropertyChanged("MovementDelay");
         }
     }
@@ -1164,7 +1164,7 @@ public class SROptions
         }
         set
         {
-            float v = (float)value;
+            float v = value;
             // Values at or below 1 are clamped to 1. For example, 0.5 becomes 1, while 1.4 is kept
             // as is.
             if (v <= 1f)
@@ -1195,7 +1195,7 @@ public class SROptions
 
         // The value is discarded. Reading the property is done only for the notification its
         // getter raises, so the panel shows the new scale.
-        float size = PlayerCurrentScale;
+        _ = PlayerCurrentScale;
     }
 
     [Category("Scale")]
@@ -1221,7 +1221,7 @@ public class SROptions
         }
         set
         {
-            float v = (float)value;
+            float v = value;
             // Anything at or below 12 is raised to 12, so entering 8 stores 12.
             if (v <= 12)
             {
@@ -1250,7 +1250,7 @@ public class SROptions
         }
         set
         {
-            float v = (float)value;
+            float v = value;
             // The same floor of 12 as MaxSpeed applies here, but only the local player's Speed is
             // written.
             if (v <= 12)
@@ -1258,8 +1258,7 @@ public class SROptions
                 v = 12;
             }
 
-            var local = ManagersRefs.instance.localPlayer;
-            local.snakeModule.Speed = v;
+            ManagersRefs.instance.localPlayer.snakeModule.Speed = v;
 
             OnPropertyChanged("PlayerSpeed");
         }
@@ -1367,8 +1366,7 @@ public class SROptions
     #region Properties
 
     /// <summary>
-    /// This is the single shared instance; the private constructor is only reached by the static
-    /// field initializer.
+    /// The single shared instance, made by the static field initializer.
     /// </summary>
     public static SROptions Current
     {

@@ -20,36 +20,34 @@ namespace Assets.com.cyborgAssets.utils.strings
 
         #region GET METHODS
 
-        public static string GetKMBTString(double target)
+        public static string GetKMBTString(double number)
         {
-            double n = target;
-            double number = n;
             string prefixedNumber = string.Empty;
 
 
 
 
             // Every negative number also takes this branch. The required digit shows zero as "0".
-            if (n < 10000.0)
+            if (number < 10000.0)
             {
                 // Less than 10K, use Comma format
                 prefixedNumber = number.ToString("#,0", CultureInfo.InvariantCulture);
                 return prefixedNumber;
 
             }
-            else if (n < 1000000.0)
+            else if (number < 1000000.0)
             {
                 // 10K to less than 1,000K, make it K
                 prefixedNumber = number.ToString("#,##0,.####K", CultureInfo.InvariantCulture);
                 return prefixedNumber;
             }
-            else if (n < 1000000000.0)
+            else if (number < 1000000000.0)
             {
                 // 1M to less than 1,000M, eg. 5.12M
                 prefixedNumber = number.ToString("#,##0,,.####M", CultureInfo.InvariantCulture);
                 return prefixedNumber;
             }
-            else if (n < 1000000000000.0)
+            else if (number < 1000000000000.0)
             {
                 // 1B to less than 1,000B
                 prefixedNumber = number.ToString("#,##0,,,.####B", CultureInfo.InvariantCulture);
