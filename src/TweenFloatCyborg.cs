@@ -83,7 +83,7 @@ public class TweenFloatCyborg : MonoBehaviour
 
 
     [EditorButton]
-    void TestTweenAdd100()
+    void TestTweenAdd90()
     {
         TweenFloat(current + 90, 3);
     }

@@ -16,7 +16,7 @@ namespace Tests
             Console.SetOut(_output);
             try
             {
-                foreach (string _line in new[] { "TweenFloat TestTweenAdd100", "wait 3", "TweenFloat current", "SROptions MovementDelay 3", "Player nam" })
+                foreach (string _line in new[] { "TweenFloat TestTweenAdd90", "wait 3", "TweenFloat current", "SROptions MovementDelay 3", "Player nam" })
                     CommandReader.Execute(_line);
             }
             finally
